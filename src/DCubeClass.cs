@@ -218,5 +218,28 @@ namespace DataDynamics.DynamiCube.Interop
 		[DispId(603), MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Field GetDataFieldFromColumn([In] int ColumnIndex);
+		/// <summary>
+		/// The events of IDCubeEvents_Event; the runtime routes them to IDCubeEvents_EventProvider.
+		/// </summary>
+		public virtual extern event IDCubeEvents_SelChangeEventHandler SelChange;
+		public virtual extern event IDCubeEvents_KeyPressEventHandler KeyPress;
+		public virtual extern event IDCubeEvents_KeyDownEventHandler KeyDown;
+		public virtual extern event IDCubeEvents_KeyUpEventHandler KeyUp;
+		public virtual extern event IDCubeEvents_ClickEventHandler Click;
+		public virtual extern event IDCubeEvents_DblClickEventHandler DblClick;
+		public virtual extern event IDCubeEvents_MouseDownEventHandler MouseDown;
+		public virtual extern event IDCubeEvents_MouseMoveEventHandler MouseMove;
+		public virtual extern event IDCubeEvents_MouseUpEventHandler MouseUp;
+		public virtual extern event IDCubeEvents_FetchAttributesEventHandler FetchAttributes;
+		public virtual extern event IDCubeEvents_ErrorEventHandler Error;
+		public virtual extern event IDCubeEvents_QueryCompletedEventHandler QueryCompleted;
+		public virtual extern event IDCubeEvents_PivotEventHandler Pivot;
+		public virtual extern event IDCubeEvents_FilterEventHandler Filter;
+		public virtual extern event IDCubeEvents_LoadCompletedEventHandler LoadCompleted;
+		public virtual extern event IDCubeEvents_FetchDataEventHandler FetchData;
+		public virtual extern event IDCubeEvents_ExpandEventHandler Expand;
+		public virtual extern event IDCubeEvents_LoadProgressEventHandler LoadProgress;
+		public virtual extern event IDCubeEvents_InvalidFilterEventHandler InvalidFilter;
+		public virtual extern event IDCubeEvents_BeforeQueryEventHandler BeforeQuery;
 	}
 }

@@ -9,7 +9,7 @@ namespace DataDynamics.DynamiCube.Interop
     /// CoClass links this interface to FieldClass, so "new Field()" creates the component's field
     /// object.
     /// </summary>
-    [Guid("4B7CC040-DB80-3001-AAB6-00C04FA372BC"), CoClass(typeof(FieldClass))]
+    [ComImport, Guid("4B7CC040-DB80-3001-AAB6-00C04FA372BC"), CoClass(typeof(FieldClass))]
     public interface Field : IField
     {
     }
