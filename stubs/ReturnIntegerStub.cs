@@ -1,0 +1,12 @@
+// Stand-in for the control's ReturnInteger, which it hands to event handlers to write back through.
+namespace CubeInterop.Stubs
+{
+    using System.Runtime.InteropServices;
+    using DataDynamics.DynamiCube.Interop;
+
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    public class ReturnIntegerStub : ReturnInteger
+    {
+        public short Value { get; set; }
+    }
+}
