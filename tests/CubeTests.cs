@@ -81,7 +81,7 @@ namespace CubeInterop.Tests
         [InlineData(SaveOptions.SOCompressedLayoutWithData, true)]
         public void SaveThenLoad_RestoresTheLayoutAndOnlyWithDataTheRecords(SaveOptions options, bool withData)
         {
-            DCubeClass cube = SalesCube.Create(out CubeStub control);
+            DCubeClass cube = SalesCube.Create(out _);
             string path = SalesCube.TempFile();
             Assert.True(cube.Save(path, options));
 
@@ -100,14 +100,14 @@ namespace CubeInterop.Tests
         [Fact]
         public void Load_MissingFile_ReturnsFalse()
         {
-            DCubeClass cube = SalesCube.Create(out CubeStub control);
+            DCubeClass cube = SalesCube.Create(out _);
             Assert.False(cube.Load(SalesCube.TempFile()));
         }
 
         [Fact]
         public void ExportToExcel_WritesFormattedTextOrRawValues()
         {
-            DCubeClass cube = SalesCube.Create(out CubeStub control);
+            DCubeClass cube = SalesCube.Create(out _);
             cube.RefreshData();
             string path = SalesCube.TempFile();
 
@@ -121,7 +121,7 @@ namespace CubeInterop.Tests
         [Fact]
         public void ExportToHTML_WritesHeadingsAndCellsAsATable()
         {
-            DCubeClass cube = SalesCube.Create(out CubeStub control);
+            DCubeClass cube = SalesCube.Create(out _);
             cube.RefreshData();
             string path = SalesCube.TempFile();
 
@@ -135,7 +135,7 @@ namespace CubeInterop.Tests
         [Fact]
         public void Print_FailsWithoutAPrinter_AndPreviewKeepsColumnWidths()
         {
-            DCubeClass cube = SalesCube.Create(out CubeStub control);
+            DCubeClass cube = SalesCube.Create(out _);
             cube.RefreshData();
 
             Assert.False(cube.Print(false, 1, 1));
@@ -149,7 +149,7 @@ namespace CubeInterop.Tests
         [Fact]
         public void FontProperties_EachKeepTheFontItWasGiven()
         {
-            DCubeClass cube = SalesCube.Create(out CubeStub control);
+            DCubeClass cube = SalesCube.Create(out _);
             StdFont[] fonts = new StdFont[7];
             for (int i = 0; i < fonts.Length; i++)
                 fonts[i] = new TestFont { Name = "Font" + i, Size = 8 };

@@ -100,7 +100,7 @@ namespace CubeInterop.Tests
         public void LoadProgress_CancelLoadStopsTheLoad()
         {
             string path = SalesCube.TempFile();
-            SalesCube.Create(out CubeStub saved).Save(path, SaveOptions.SOLayoutWithData);
+            SalesCube.Create(out _).Save(path, SaveOptions.SOLayoutWithData);
             DCubeClass cube = Host.Wrap<DCubeClass>(new CubeStub());
             IDCubeEvents_Event events = Host.Events(cube);
             List<int> progress = new List<int>();
