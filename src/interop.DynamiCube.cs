@@ -80,7 +80,7 @@ namespace DataDynamics.DynamiCube.Interop
         /// text or suppress the control's own error display.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(608)]
+        [DispId(-608)]
         void Error([In] short Number, [In, MarshalAs(UnmanagedType.Interface)] ReturnString Description, [In] int Scode, [MarshalAs(UnmanagedType.BStr), In] string Source, [MarshalAs(UnmanagedType.BStr), In] string HelpFile, [In] int HelpContext, [MarshalAs(UnmanagedType.Interface), In, Out] ReturnBool CancelDisplay);
 
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -134,7 +134,7 @@ namespace CubeInterop.Tests
             ReturnBoolStub cancelDisplay = new ReturnBoolStub();
             ReturnIntegerStub keyAscii = new ReturnIntegerStub { Value = (short) 'q' };
 
-            control.Raise(608, (short) 7, description, 0, "Cube", "", 0, cancelDisplay);
+            control.Raise(-608, (short) 7, description, 0, "Cube", "", 0, cancelDisplay);
             control.Raise(200, keyAscii);
 
             Assert.Equal("7: Invalid filter in Cube", description.Value);
