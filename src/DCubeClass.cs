@@ -84,7 +84,7 @@ namespace DataDynamics.DynamiCube.Interop
 		public extern virtual bool Print([In] bool DisplayPrintDialog, [In] short FromPage, [In] short ToPage);
 		[DispId(508), MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void RefreshData();
-		[DispIdAttribute(586), MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(586), MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void RecalcData();
 		[DispId(509), MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual int DataPosition([In] int Row, [In] int Column);
@@ -175,7 +175,7 @@ namespace DataDynamics.DynamiCube.Interop
 		/// </summary>
 		[DispId(565), MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void _DDRenderToCanvas([In, MarshalAs(UnmanagedType.IDispatch)] object pPrinter, [In, MarshalAs(UnmanagedType.IDispatch)] object pPages);
-		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispIdAttribute(572), MethodImpl(MethodImplOptions.InternalCall)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(572), MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void PropSheet([In] int Options);
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(575)]
 		public extern virtual void SetPreviewColumnWidth([In] int Column, [In] int Width);

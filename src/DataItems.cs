@@ -10,7 +10,7 @@ namespace DataDynamics.DynamiCube.Interop
     /// COM interface paired with DataItemsClass through CoClass, so "new DataItems()" creates the
     /// component's coclass; the IEnumerable base allows foreach.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1010), Guid("4B7CC041-DB80-3001-AAB6-00C04FA372BC"), CoClass(typeof(DataItemsClass)), DefaultMember("Item")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), Guid("4B7CC041-DB80-3001-AAB6-00C04FA372BC"), CoClass(typeof(DataItemsClass)), DefaultMember("Item")]
     public interface DataItems : IDataItems, IEnumerable
     {
     }

@@ -5,9 +5,9 @@ namespace DataDynamics.DynamiCube.Interop
     public enum GroupFooterTypes
     {
         /// <summary>
-        /// Flag 0x40 hides DCFInvalid in the type library; -1 falls outside the 0..6 footer range.
+        /// FHidden hides DCFInvalid in the type library; -1 falls outside the 0..6 footer range.
         /// </summary>
-        [TypeLibVar(0x40)]
+        [TypeLibVar(TypeLibVarFlags.FHidden)]
         DCFInvalid = -1,
         DCFNone = 0,
         DCFSum = 1,

@@ -6,10 +6,10 @@ namespace DataDynamics.DynamiCube.Interop
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// InterfaceType(1) is vtable-only IUnknown, so the method order must match the native vtable
+    /// InterfaceIsIUnknown makes this vtable-only, so the method order must match the native vtable
     /// exactly.
     /// </summary>
-    [ComImport, DefaultMember("CreateFieldObject"), Guid("DDE30B40-46D1-3000-9C25-00A0C90F29FC"), ComConversionLoss, TypeLibType(0x10), InterfaceType(1)]
+    [ComImport, DefaultMember("CreateFieldObject"), Guid("DDE30B40-46D1-3000-9C25-00A0C90F29FC"), ComConversionLoss, TypeLibType(TypeLibTypeFlags.FHidden), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IDCPrivate
     {
         /// <summary>
@@ -55,9 +55,9 @@ namespace DataDynamics.DynamiCube.Interop
         object GetTypeInfo();
 
         /// <summary>
-        /// Flag 0x40 marks PostRefresh hidden in the type library.
+        /// FHidden marks PostRefresh hidden in the type library.
         /// </summary>
-        [TypeLibFunc(0x40), MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImplAttribute(MethodImplOptions.InternalCall)]
         void PostRefresh();
     }
 }
