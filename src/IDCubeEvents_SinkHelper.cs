@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System;
 
 	// This is the class that implements the actual event interface and routes the calls to the multicast delegates.
-	[System.Runtime.InteropServices.ClassInterfaceAttribute(ClassInterfaceType.None)]
+	[ClassInterface(ClassInterfaceType.None)]
 	public sealed class IDCubeEvents_SinkHelper : IDCubeEvents
 	{
 		/// <summary>
@@ -49,18 +49,18 @@ using System;
 		/// Cancel is a wrapper object rather than a bool, so a handler can set it to ask the
 		/// control to stop loading.
 		/// </summary>
-		public void LoadProgress (int Row, ReturnBool Cancel)
+		public void LoadProgress (int recordIndex, ReturnBool Cancel)
 		{
 			if( m_LoadProgressDelegate != null )
-				m_LoadProgressDelegate (Row, Cancel);
+				m_LoadProgressDelegate (recordIndex, Cancel);
 		}
 
 		public IDCubeEvents_ExpandEventHandler m_ExpandDelegate = null;
 
-		public void Expand (bool Row, bool EndSheetEvent)
+		public void Expand (bool isExpanding, bool isRow)
 		{
 			if( m_ExpandDelegate != null )
-				m_ExpandDelegate (Row, EndSheetEvent);
+				m_ExpandDelegate (isExpanding, isRow);
 		}
 
 		public IDCubeEvents_FetchDataEventHandler m_FetchDataDelegate = null;
